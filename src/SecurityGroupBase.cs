@@ -14,6 +14,7 @@ namespace EAVFW.Extensions.SecurityModel
     [Serializable]
     [BaseEntity()]
 
+    [GenericTypeArgument(ArgumentName = "TIdentity", ManifestKey = "Identity")]
     public class SecurityGroupBase<TIdentity> : BaseOwnerEntity<TIdentity> where TIdentity : IdentityBase
     {
 
